@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace Toolbox
+{
+    /// <summary>
+    /// Base window of the library's dialogs, such as HyperlinkMessageBox.
+    /// </summary>
+    public class Dialog : Window
+    {
+    }
+}
