@@ -117,7 +117,7 @@ namespace Toolbox
         private void UpdateSliders(Color clrNew)
         {
             HsvColor hsv = ColorUtilities.ConvertRgbToHsv(clrNew.R, clrNew.G, clrNew.B);
-            sldrHue.Value = hsv.H;
+            sldrHue.Value = 360 - hsv.H;
             sldrSaturation.Value = hsv.S;
             sldrBrightness.Value = hsv.V;
             // Alpha runs 0 to 255 but the slider runs 0 to 1, so 128 gives about 0.502.
