@@ -25,6 +25,10 @@ namespace Toolbox
         public SortedList _srtShotBoundList = new SortedList();
         public bool IsQuickPreviewForPhoto = false;
         public bool IsImageSource = false;
+        static TalmedorPicSliderBar()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(TalmedorPicSliderBar), new FrameworkPropertyMetadata(typeof(TalmedorPicSliderBar)));
+        }
         public TalmedorPicSliderBar()
         {
             Loaded += new RoutedEventHandler(TalmedorPicSliderBar_Loaded);
@@ -338,6 +342,8 @@ namespace Toolbox
         }
         private void TalmedorPicSliderBar_Loaded(object sender, RoutedEventArgs e)
         {
+            if (_directoryInfo != null)
+                _srtShotBoundList = AnalyzeShotBoundFolder(_directoryInfo, out _dMaxVideoLength);
             if (_CnvForShtBound != null && _CnvForShtBound != null)
             {
                 PopulateMuvPrvBar();

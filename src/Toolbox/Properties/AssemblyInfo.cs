@@ -1,0 +1,4 @@
+using System.Windows;
+
+// Control templates, such as TalmedorPicSliderBar's, are in Themes/Generic.xaml.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
