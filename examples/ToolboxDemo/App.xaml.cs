@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ToolboxDemo
+{
+    public partial class App : Application
+    {
+    }
+}
