@@ -304,7 +304,7 @@ namespace Toolbox
         {
             long iTimeStamp = 0;
             double retVal; ;
-            int ind = sFileName.IndexOf(".jpg");
+            int ind = sFileName.IndexOf(".jpg", StringComparison.OrdinalIgnoreCase);
             sFileName = sFileName.Remove(ind);
             ind = sFileName.LastIndexOf('.');
             sFileName = sFileName.Substring(ind + 1);
@@ -325,7 +325,7 @@ namespace Toolbox
         {
             long iTimeStamp = 0;
             double retVal; ;
-            int ind = sFileName.IndexOf(".jpg");
+            int ind = sFileName.IndexOf(".jpg", StringComparison.OrdinalIgnoreCase);
             sFileName = sFileName.Remove(ind);
             ind = sFileName.LastIndexOf('_');
             sFileName = sFileName.Substring(ind + 1);
