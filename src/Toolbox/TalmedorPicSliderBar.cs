@@ -284,9 +284,9 @@ namespace Toolbox
                 foreach (FileInfo _fileInfo in dirInfo.GetFiles("*.jpg"))
                 {
                     if(_selectionMode == SELECTIONMODE.SHOTBOUND)
-                        shotBoundList.Add(GetShotBondTimeStamp(_fileInfo.Name), _fileInfo.FullName);
+                        shotBoundList[GetShotBondTimeStamp(_fileInfo.Name)] = _fileInfo.FullName;
                     if(_selectionMode == SELECTIONMODE.SEGBOUND)
-                        shotBoundList.Add(GetSegBondTimeStamp(_fileInfo.Name), _fileInfo.FullName);
+                        shotBoundList[GetSegBondTimeStamp(_fileInfo.Name)] = _fileInfo.FullName;
                 }
                 foreach (FileInfo _fileInfo in dirInfo.GetFiles("*.txt"))
                 {
