@@ -53,7 +53,7 @@ namespace Toolbox
         {
             if (spinSB != null)
             {
-                if (bShow) spinSB.Begin(this);
+                if (bShow) spinSB.Begin(this, true);
                 else spinSB.Stop(this);
             }
 
