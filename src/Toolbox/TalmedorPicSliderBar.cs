@@ -56,16 +56,16 @@ namespace Toolbox
         {
             for (int i = 0; i < shotBoundList.Count; i++)
             {
-                double leftVal;
-                double shotWidth = 0;
+                double shotEnd;
+                double shotLeft = 0;
                 if (i == shotBoundList.Count - 1)           //for the last index, the end point will not be the next entry in the sorted list, as there is no entry after that. Hence we apply the entire length of the file as the next shot-boundary pt
-                    leftVal = _dMaxVideoLength;
+                    shotEnd = _dMaxVideoLength;
                 else
-                    leftVal = (double)shotBoundList.GetKey(i + 1);
+                    shotEnd = (double)shotBoundList.GetKey(i + 1);
 
-                double dShotLength = (leftVal - (double)shotBoundList.GetKey(i)) * _dTimeToLengthFactor;
+                double dShotLength = (shotEnd - (double)shotBoundList.GetKey(i)) * _dTimeToLengthFactor;
                 System.Windows.Controls.Image img = null;
-                shotWidth = ((double)shotBoundList.GetKey(i)) * _dTimeToLengthFactor;
+                shotLeft = ((double)shotBoundList.GetKey(i)) * _dTimeToLengthFactor;
                 //the next member of array is the imagesource
                 if (IsImageSource)
                 {
@@ -103,9 +103,9 @@ namespace Toolbox
                     }
                 }
                 if (i == shotBoundList.Count - 1)
-                    CreateShotBond(img, shotWidth, dShotLength, cnvForShotBond, true);
+                    CreateShotBond(img, shotLeft, dShotLength, cnvForShotBond, true);
                 else
-                    CreateShotBond(img, shotWidth, dShotLength, cnvForShotBond, false);
+                    CreateShotBond(img, shotLeft, dShotLength, cnvForShotBond, false);
             }
 
         }
