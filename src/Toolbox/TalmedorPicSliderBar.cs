@@ -95,7 +95,7 @@ namespace Toolbox
                         Photo imd = (Photo)shotBoundList.GetByIndex(i);
                         BitmapSource bSrce = imd.Image.Thumbnail;
                         if (bSrce != null)
-                            img.Source = (ImageSource)bSrce;
+                            img.Source = bSrce;
                     }
                     catch (Exception e)
                     {
@@ -217,7 +217,7 @@ namespace Toolbox
                 }
                 if (i == shotBoundList.Count - 1)
                 {
-                    double Moviechkpt = (double)_dMaxVideoLength * _dTimeToLengthFactor + 3;
+                    double Moviechkpt = _dMaxVideoLength * _dTimeToLengthFactor + 3;
                     if (Moviechkpt > dRowPositionLimit)
                     {
                         bNewRow = true;
@@ -303,7 +303,7 @@ namespace Toolbox
         private double GetShotBondTimeStamp(string sFileName)
         {
             long iTimeStamp = 0;
-            double retVal; ;
+            double retVal;
             int ind = sFileName.IndexOf(".jpg", StringComparison.OrdinalIgnoreCase);
             sFileName = sFileName.Remove(ind);
             ind = sFileName.LastIndexOf('.');
@@ -324,7 +324,7 @@ namespace Toolbox
         private double GetSegBondTimeStamp(string sFileName)
         {
             long iTimeStamp = 0;
-            double retVal; ;
+            double retVal;
             int ind = sFileName.IndexOf(".jpg", StringComparison.OrdinalIgnoreCase);
             sFileName = sFileName.Remove(ind);
             ind = sFileName.LastIndexOf('_');
@@ -344,7 +344,7 @@ namespace Toolbox
         {
             if (_directoryInfo != null)
                 _srtShotBoundList = AnalyzeShotBoundFolder(_directoryInfo, out _dMaxVideoLength);
-            if (_CnvForShtBound != null && _CnvForShtBound != null)
+            if (_CnvForShtBound != null)
             {
                 PopulateMuvPrvBar();
             }
